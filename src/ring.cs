@@ -1,0 +1,33 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class ring : MonoBehaviour {
+
+	public AudioClip colect;
+	public int rings;
+
+	public virtual void  Start (){
+	}
+
+	/// <summary>
+	/// Adds one to the shared "rings" total. Only the renderer hides, so the trigger keeps
+	/// counting.
+	/// </summary>
+	public virtual void  OnTriggerEnter ( Collider other  ){
+		if(other.tag == "jogador"){
+			rings = PlayerPrefs.GetInt("rings");
+			rings = rings + 1;
+			PlayerPrefs.SetInt("rings",rings);
+			transform.renderer.enabled = false;
+			StartCoroutine(stuff());
+
+		}
+	}
+
+	public virtual IEnumerator stuff (){
+		audio.PlayOneShot(colect);
+		yield return new WaitForSeconds(2f);
+		transform.renderer.enabled = true;
+	}
+}
