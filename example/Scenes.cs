@@ -89,6 +89,7 @@ public static class Scenes
 	{
 		var script = Camera().AddComponent<escolha>();
 		script.sceneLoader = Obj("sceneLoader", 0, 0, -10);
+		script.sceneLoader.AddComponent<sceneLoader>();
 		script.nextB = Button("next", 6, 0);
 		script.backB = Button("back", -6, 0);
 		script.backB.GetComponent<Renderer>().enabled = false;
@@ -164,6 +165,7 @@ public static class Scenes
 		script.telaLoading = Animated(Obj("telaLoading", 0, 0, 1), "loading");
 		script.motoSom = Clip("motoSom");
 		script.sceneLoader = Obj("sceneLoader", 0, 0, -10);
+		script.sceneLoader.AddComponent<sceneLoader>();
 		script.cross = Obj("cross", 0, 4, 5);
 		Button("retry", -3, 0);
 		Button("menu", 3, 0);

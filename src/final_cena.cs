@@ -62,7 +62,7 @@ public class final_cena : MonoBehaviour {
 				carregarFase("fase2_longe");
 			}
 			if(PlayerPrefs.GetString("view")=="perto"){
-				carregarFase("fase2_perto2");
+				carregarFase("fase2_perto");
 			}
 			if(PlayerPrefs.GetString("view")=="fps"){
 				carregarFase("fase2_fps");
