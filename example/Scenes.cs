@@ -129,6 +129,8 @@ public static class Scenes
 	static void Race(bool fps)
 	{
 		Camera();
+		var spawner = Obj("spawner", 0, 0, 0).AddComponent<spawner>();
+		spawner.posInst = Obj("posInst", 0, 0, 0);
 		for (var i = 1; i <= 6; i++)
 		{
 			var bike = Solid(Prefab(i == 1 ? "jogador_fps" : "jogador" + i + "_fps"), 1, 1, 2);
@@ -137,7 +139,8 @@ public static class Scenes
 			bike.AddComponent<Animation>();
 			MonoBehaviour ride = fps ? bike.AddComponent<movimentoFP>() : bike.AddComponent<movimentoPlayer>();
 			Set(ride, "deslocamento", 0.2f);
-			Set(ride, "speed", 10f);
+			Set(ride, "speed", 2f);
+			Set(spawner, "jogador" + i, bike);
 		}
 		var ring = Solid(Obj("ring", 0, 0, 10), 4, 4, 1).AddComponent<ring>();
 		ring.gameObject.AddComponent<AudioSource>();
