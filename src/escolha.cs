@@ -580,6 +580,7 @@ public class escolha : MonoBehaviour
 	}
 	public virtual void chamarCross()
 	{
+		crossProp.gameObject.SetActive(true);
 	}
 	/// <summary>
 	/// Opens the store page, waits 1 second, then closes crossProp and shows sniperCanvas, the same

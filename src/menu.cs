@@ -7,7 +7,9 @@ public class menu : MonoBehaviour {
 	public GameObject fade;
 	public GameObject propaganda;
 
-	public virtual void  Start (){}
+	public virtual void  Start (){
+		StartCoroutine(inicia());
+	}
 
 	/// <summary>
 	/// The tap is matched by the tag of the first collider hit; only play, carparking and fecha are

@@ -38,7 +38,7 @@ public class movimentoFP : MonoBehaviour {
 		}
 	}
 	
-	public virtual void  OntriggerEnter ( Collider other  ){
+	public virtual void  OnTriggerEnter ( Collider other  ){
 		
 		if(other.tag == "obs"){
 			animation.Play("crash");

@@ -108,4 +108,14 @@ public class RaceTests
 		Play("wait 0.5");
 		Assert.Equal("final", Engine.scene);
 	}
+
+	[Fact]
+	public void TheFirstPersonBikeCrashesIntoAnObstacle()
+	{
+		Race("fase3_fps");
+		Play("wait 7.8");
+		Assert.False(Printed("Animation.Play crash on " + bike));
+		Play("wait 0.1");
+		Assert.True(Printed("Animation.Play crash on " + bike));
+	}
 }
