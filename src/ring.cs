@@ -11,8 +11,7 @@ public class ring : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Adds one to the shared "rings" total. Only the renderer hides, so the trigger keeps
-	/// counting.
+	/// Adds one to the shared "rings" total. The ring and its trigger are off for 2 s.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider other  ){
 		if(other.tag == "jogador"){
@@ -20,6 +19,7 @@ public class ring : MonoBehaviour {
 			rings = rings + 1;
 			PlayerPrefs.SetInt("rings",rings);
 			transform.renderer.enabled = false;
+			transform.collider.enabled = false;
 			StartCoroutine(stuff());
 
 		}
@@ -29,5 +29,6 @@ public class ring : MonoBehaviour {
 		audio.PlayOneShot(colect);
 		yield return new WaitForSeconds(2f);
 		transform.renderer.enabled = true;
+		transform.collider.enabled = true;
 	}
 }

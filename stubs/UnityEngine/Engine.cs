@@ -130,7 +130,7 @@ namespace UnityEngine
 		/// <summary>Bodies move by their velocity; a body's collider that starts to overlap another sends OnTriggerEnter to both.</summary>
 		static void Move()
 		{
-			var colliders = objects.Where(g => g.activeSelf).Select(g => g.GetComponent<Collider>()).Where(c => c != null).ToList();
+			var colliders = objects.Where(g => g.activeSelf).Select(g => g.GetComponent<Collider>()).Where(c => c != null && c.enabled).ToList();
 			foreach (var body in objects.Where(g => g.activeSelf).Select(g => g.GetComponent<Rigidbody>()).Where(r => r != null).ToList())
 			{
 				body.transform.position = body.transform.position + body.velocity * step;

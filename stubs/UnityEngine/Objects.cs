@@ -77,6 +77,7 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 		public string tag => gameObject.tag;
 		public Renderer renderer => gameObject.GetComponent<Renderer>();
+		public Collider collider => gameObject.GetComponent<Collider>();
 		public AudioSource audio => gameObject.GetComponent<AudioSource>();
 		public Animation animation => gameObject.GetComponent<Animation>();
 		public Rigidbody rigidbody => gameObject.GetComponent<Rigidbody>();
@@ -106,9 +107,10 @@ namespace UnityEngine
 		public bool enabled = true;
 	}
 
-	/// <summary>A box of this size around its object's position.</summary>
+	/// <summary>A box of this size around its object's position; a disabled one triggers nothing.</summary>
 	public class Collider : Component
 	{
+		public bool enabled = true;
 		public Vector3 size = new Vector3(1, 1, 1);
 	}
 
