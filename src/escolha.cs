@@ -68,10 +68,10 @@ public class escolha : MonoBehaviour
 		PlayerPrefs.SetInt("moto5buy", 1);
 		PlayerPrefs.SetInt("moto6buy", 1);
 		// Keeps the screen on while this screen is open.
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// Only vehicle 1 is spawned at start, matching posicao 1; the other instances exist only
 		// while selected.
-		moto1_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto1, posInst.transform.position, posInst.transform.rotation)));
+		moto1_i = (GameObject)UnityEngine.Object.Instantiate(moto1, posInst.transform.position, posInst.transform.rotation);
 	}
 	public virtual void Update()
 	{
@@ -301,7 +301,7 @@ public class escolha : MonoBehaviour
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto5_i);
 					// Vehicle 6 alone spawns at posInstHarley; every other vehicle uses posInst.
-					moto6_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto6, posInstHarley.transform.position, posInstHarley.transform.rotation)));
+					moto6_i = (GameObject)UnityEngine.Object.Instantiate(moto6, posInstHarley.transform.position, posInstHarley.transform.rotation);
 					posicao++;
 					nextB.transform.renderer.enabled = false;
 					speed6.transform.renderer.enabled = true;
@@ -317,7 +317,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto4_i);
-					moto5_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto5, posInst.transform.position, posInst.transform.rotation)));
+					moto5_i = (GameObject)UnityEngine.Object.Instantiate(moto5, posInst.transform.position, posInst.transform.rotation);
 					posicao++;
 					speed5.transform.renderer.enabled = true;
 					preco4.transform.renderer.enabled = false;
@@ -327,7 +327,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto3_i);
-					moto4_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto4, posInst.transform.position, posInst.transform.rotation)));
+					moto4_i = (GameObject)UnityEngine.Object.Instantiate(moto4, posInst.transform.position, posInst.transform.rotation);
 					posicao++;
 					speed4.transform.renderer.enabled = true;
 					preco3.transform.renderer.enabled = false;
@@ -337,7 +337,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto2_i);
-					moto3_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto3, posInst.transform.position, posInst.transform.rotation)));
+					moto3_i = (GameObject)UnityEngine.Object.Instantiate(moto3, posInst.transform.position, posInst.transform.rotation);
 					posicao++;
 					speed3.transform.renderer.enabled = true;
 					preco2.transform.renderer.enabled = false;
@@ -347,7 +347,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto1_i);
-					moto2_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto2, posInst.transform.position, posInst.transform.rotation)));
+					moto2_i = (GameObject)UnityEngine.Object.Instantiate(moto2, posInst.transform.position, posInst.transform.rotation);
 					backB.transform.renderer.enabled = true;
 					posicao++;
 					speed2.transform.renderer.enabled = true;
@@ -360,7 +360,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto2_i);
-					moto1_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto1, posInst.transform.position, posInst.transform.rotation)));
+					moto1_i = (GameObject)UnityEngine.Object.Instantiate(moto1, posInst.transform.position, posInst.transform.rotation);
 					posicao--;
 					backB.transform.renderer.enabled = false;
 					speed1.transform.renderer.enabled = true;
@@ -372,7 +372,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto3_i);
-					moto2_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto2, posInst.transform.position, posInst.transform.rotation)));
+					moto2_i = (GameObject)UnityEngine.Object.Instantiate(moto2, posInst.transform.position, posInst.transform.rotation);
 					speed2.transform.renderer.enabled = true;
 					speed3.transform.renderer.enabled = false;
 					preco2.transform.renderer.enabled = true;
@@ -383,7 +383,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto4_i);
-					moto3_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto3, posInst.transform.position, posInst.transform.rotation)));
+					moto3_i = (GameObject)UnityEngine.Object.Instantiate(moto3, posInst.transform.position, posInst.transform.rotation);
 					speed3.transform.renderer.enabled = true;
 					speed4.transform.renderer.enabled = false;
 					preco3.transform.renderer.enabled = true;
@@ -394,7 +394,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto5_i);
-					moto4_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto4, posInst.transform.position, posInst.transform.rotation)));
+					moto4_i = (GameObject)UnityEngine.Object.Instantiate(moto4, posInst.transform.position, posInst.transform.rotation);
 					speed4.transform.renderer.enabled = true;
 					speed5.transform.renderer.enabled = false;
 					preco4.transform.renderer.enabled = true;
@@ -405,7 +405,7 @@ public class escolha : MonoBehaviour
 				{
 					audio.PlayOneShot(selectlado);
 					UnityEngine.Object.Destroy(moto6_i);
-					moto5_i = (GameObject)((object)(UnityEngine.Object.Instantiate(moto5, posInst.transform.position, posInst.transform.rotation)));
+					moto5_i = (GameObject)UnityEngine.Object.Instantiate(moto5, posInst.transform.position, posInst.transform.rotation);
 					nextB.transform.renderer.enabled = true;
 					posicao--;
 					speed5.transform.renderer.enabled = true;
@@ -589,7 +589,7 @@ public class escolha : MonoBehaviour
 	public virtual IEnumerator selecionaProp()
 	{
 		Application.OpenURL("market://details?id=com.elrevel.sniper.deer.hunter");
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1f);
 		crossProp.gameObject.SetActive(false);
 		sniperCanvas.SetActive(true);
 	}
@@ -602,7 +602,7 @@ public class escolha : MonoBehaviour
 	{
 		moto.animation.Play();
 		audio.PlayOneShot(brum);
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2f);
 		UnityEngine.Object.Destroy(moto);
 		int z;
 		int x = z = 25;
@@ -620,7 +620,7 @@ public class escolha : MonoBehaviour
 	public virtual IEnumerator faseLonge()
 	{
 		loading.animation.Play();
-		yield return new WaitForSeconds((float)0.6f);
+		yield return new WaitForSeconds(0.6f);
 		// Range mapping: up to 50, including negative values, loads level 1; 51 to 100 loads level
 		// 3; 101 to 150 loads level 2. Above 150 nothing is loaded. Here "fase" is set by view (1
 		// far, 2 near, 3 first-person), not by level as in decidirFase.
@@ -643,7 +643,7 @@ public class escolha : MonoBehaviour
 	public virtual IEnumerator fasePerto()
 	{
 		loading.animation.Play();
-		yield return new WaitForSeconds((float)0.6f);
+		yield return new WaitForSeconds(0.6f);
 		if (escolhaFase <= 50)
 		{
 			PlayerPrefs.SetInt("fase", 2);
@@ -663,7 +663,7 @@ public class escolha : MonoBehaviour
 	public virtual IEnumerator faseFP()
 	{
 		loading.animation.Play();
-		yield return new WaitForSeconds((float)0.6f);
+		yield return new WaitForSeconds(0.6f);
 		if (escolhaFase <= 50)
 		{
 			PlayerPrefs.SetInt("fase", 3);
@@ -686,7 +686,7 @@ public class escolha : MonoBehaviour
 	/// </summary>
 	public virtual void carregarFase(string nome)
 	{
-		sceneLoader.SendMessage("CarregarFase", (object)nome, SendMessageOptions.DontRequireReceiver);
+		sceneLoader.SendMessage("CarregarFase", nome, SendMessageOptions.DontRequireReceiver);
 	}
 	public virtual void Main()
 	{
