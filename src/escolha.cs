@@ -421,16 +421,10 @@ public class escolha : MonoBehaviour
 					PlayerPrefs.SetString("view", "longe");
 					audio.PlayOneShot(selectlado);
 					escolhaView = "longe";
-					int z = 25;
-					Vector3 tmp10_9 = transform.position;
-					float tmp8_6 = z;
-					tmp10_9.x = tmp8_6;
-					transform.position = tmp10_9;
-					int x = -58;
-					Vector3 tmp42_41 = transform.position;
-					float tmp40_38 = x;
-					tmp42_41.y = tmp40_38;
-					transform.position = tmp42_41;
+					Vector3 novaPosicao = transform.position;
+					novaPosicao.x = 25;
+					novaPosicao.y = -58;
+					transform.position = novaPosicao;
 					chamarCross();
 				}
 				if (hit.transform.tag == "perto")
@@ -438,16 +432,10 @@ public class escolha : MonoBehaviour
 					PlayerPrefs.SetString("view", "perto");
 					audio.PlayOneShot(selectlado);
 					escolhaView = "perto";
-					int z = 25;
-					Vector3 tmp74_73 = transform.position;
-					float tmp72_70 = z;
-					tmp74_73.x = tmp72_70;
-					transform.position = tmp74_73;
-					int x = -58;
-					Vector3 tmp106_105 = transform.position;
-					float tmp104_102 = x;
-					tmp106_105.y = tmp104_102;
-					transform.position = tmp106_105;
+					Vector3 novaPosicao = transform.position;
+					novaPosicao.x = 25;
+					novaPosicao.y = -58;
+					transform.position = novaPosicao;
 					chamarCross();
 				}
 				if (hit.transform.tag == "fps")
@@ -455,16 +443,10 @@ public class escolha : MonoBehaviour
 					PlayerPrefs.SetString("view", "fps");
 					audio.PlayOneShot(selectlado);
 					escolhaView = "fps";
-					int z = 25;
-					Vector3 tmp138_137 = transform.position;
-					float tmp136_134 = z;
-					tmp138_137.x = tmp136_134;
-					transform.position = tmp138_137;
-					int x = -58;
-					Vector3 tmp170_169 = transform.position;
-					float tmp168_166 = x;
-					tmp170_169.y = tmp168_166;
-					transform.position = tmp170_169;
+					Vector3 novaPosicao = transform.position;
+					novaPosicao.x = 25;
+					novaPosicao.y = -58;
+					transform.position = novaPosicao;
 					chamarCross();
 				}
 				if (hit.transform.tag == "fecha")
@@ -497,16 +479,10 @@ public class escolha : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("fase", 1);
 			audio.PlayOneShot(selectlado);
-			int x = 25;
-			Vector3 tmp22_21 = transform.position;
-			float tmp20_18 = x;
-			tmp22_21.x = tmp20_18;
-			transform.position = tmp22_21;
-			int z = -95;
-			Vector3 tmp54_53 = transform.position;
-			float tmp52_50 = z;
-			tmp54_53.y = tmp52_50;
-			transform.position = tmp54_53;
+			Vector3 novaPosicao = transform.position;
+			novaPosicao.x = 25;
+			novaPosicao.y = -95;
+			transform.position = novaPosicao;
 			// If no view has been chosen, escolhaView matches none of these, so no scene loads,
 			// although "fase" is already saved and this object has already moved. Scene names must
 			// match the loader's names exactly, including "fase1_pertoo".
@@ -527,16 +503,10 @@ public class escolha : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("fase", 2);
 			audio.PlayOneShot(selectlado);
-			int x = 25;
-			Vector3 tmp110_109 = transform.position;
-			float tmp108_106 = x;
-			tmp110_109.x = tmp108_106;
-			transform.position = tmp110_109;
-			int z = -95;
-			Vector3 tmp142_141 = transform.position;
-			float tmp140_138 = z;
-			tmp142_141.y = tmp140_138;
-			transform.position = tmp142_141;
+			Vector3 novaPosicao = transform.position;
+			novaPosicao.x = 25;
+			novaPosicao.y = -95;
+			transform.position = novaPosicao;
 			if (escolhaView == "longe")
 			{
 				carregarFase("fase2_longe");
@@ -554,16 +524,10 @@ public class escolha : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("fase", 3);
 			audio.PlayOneShot(selectlado);
-			int x = 25;
-			Vector3 tmp198_197 = transform.position;
-			float tmp196_194 = x;
-			tmp198_197.x = tmp196_194;
-			transform.position = tmp198_197;
-			int z = -95;
-			Vector3 tmp230_229 = transform.position;
-			float tmp228_226 = z;
-			tmp230_229.y = tmp228_226;
-			transform.position = tmp230_229;
+			Vector3 novaPosicao = transform.position;
+			novaPosicao.x = 25;
+			novaPosicao.y = -95;
+			transform.position = novaPosicao;
 			if (escolhaView == "longe")
 			{
 				carregarFase("fase3_longe");
@@ -604,18 +568,10 @@ public class escolha : MonoBehaviour
 		audio.PlayOneShot(brum);
 		yield return new WaitForSeconds(2f);
 		UnityEngine.Object.Destroy(moto);
-		int z;
-		int x = z = 25;
-		Vector3 tmp24_23 = transform.position;
-		float tmp22_20 = x;
-		tmp24_23.x = tmp22_20;
-		transform.position = tmp24_23;
-		int dj;
-		int dl = dj = -23;
-		Vector3 tmp46_45 = transform.position;
-		float tmp44_42 = dl;
-		tmp46_45.y = tmp44_42;
-		transform.position = tmp46_45;
+		Vector3 novaPosicao = transform.position;
+		novaPosicao.x = 25;
+		novaPosicao.y = -23;
+		transform.position = novaPosicao;
 	}
 	public virtual IEnumerator faseLonge()
 	{
