@@ -19,9 +19,8 @@ public class pause : MonoBehaviour {
 	/// Pausing spawns the ad, stops time and hides the bike; unpausing restores time and the bike.
 	/// </summary>
 	public virtual void  pauseunpause (){
-		var pauseS = true;
 		isPaused = !isPaused;
-		if(isPaused == pauseS){
+		if(isPaused){
 			Instantiate (this.ads,this.transform.position,this.transform.rotation);
 			Time.timeScale = 0;
 			audio.PlayOneShot(select);
