@@ -17,8 +17,8 @@ public class propagandaMenor2 : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator  carrosel (){
 		
-		for (int i = 0; (i < 10); i++) {
-			if (((i % 2) == 0)) {
+		for (int i = 0; i < 10; i++) {
+			if (i % 2 == 0) {
 				prop1.gameObject.SetActive(true);
 				prop2.gameObject.SetActive(false);
 			}else {
