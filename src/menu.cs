@@ -16,7 +16,7 @@ public class menu : MonoBehaviour {
 	/// handled.
 	/// </summary>
 	public virtual void  Update (){
-		//SeleÁ„o dos objetos na cena
+		//Seleção dos objetos na cena
 		if(Input.GetMouseButtonDown(0)){
 			RaycastHit hit = new RaycastHit();
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
