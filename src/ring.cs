@@ -20,12 +20,12 @@ public class ring : MonoBehaviour {
 			PlayerPrefs.SetInt("rings",rings);
 			transform.renderer.enabled = false;
 			transform.collider.enabled = false;
-			StartCoroutine(stuff());
+			StartCoroutine(reaparecer());
 
 		}
 	}
 
-	public virtual IEnumerator stuff (){
+	public virtual IEnumerator reaparecer (){
 		audio.PlayOneShot(colect);
 		yield return new WaitForSeconds(2f);
 		transform.renderer.enabled = true;
